@@ -39,7 +39,7 @@ namespace Plugin.Extension.Tests
             logger.Fatal(exception, "d");
             logger.Debug("e");
 
-            Assert.Equal(new[] { "Error a boom", "Error b", "Info c", "Warn d", "Warn e" }, _host.Calls);
+            Assert.Equal(new[] { "Error a boom", "Error b", "Info c", "Error d boom", "Warn e" }, _host.Calls);
         }
 
         private class HostLog : ILog

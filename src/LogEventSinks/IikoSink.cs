@@ -24,7 +24,8 @@ namespace Plugin.Extension.LogEventSinks
             switch (logEvent.Level)
             {
                 case LogEventLevel.Error:
-                    // Error is the only level that passes the exception on; other levels drop it.
+                case LogEventLevel.Fatal:
+                    // Error and Fatal are the only levels that pass the exception on; others drop it.
                     if (logEvent.Exception != null)
                     {
                         PluginContext.Log.Error(message, logEvent.Exception);
@@ -38,8 +39,7 @@ namespace Plugin.Extension.LogEventSinks
                 case LogEventLevel.Information:
                     PluginContext.Log.Info(message);
                     break;
-                // Verbose, Debug, Warning and Fatal all become host warnings, so Fatal is never
-                // logged as an error.
+                // Verbose, Debug and Warning all become host warnings.
                 default:
                     PluginContext.Log.Warn(message);
                     break;
